@@ -1,0 +1,8 @@
+using UnityEngine.Serialization;
+
+/// <summary>
+/// Declares no members, so instances carry no data.
+/// </summary>
+public class AnimatorControllerData
+{
+}
