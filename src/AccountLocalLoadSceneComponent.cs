@@ -29,7 +29,7 @@ public class AccountLocalLoadSceneComponent : SceneComponent
             loginData.Add(tempData);
         }
 
-        string strData = JsonUtil.ToJson(loginData);
+        string strData = JsonMapper.ToJson(loginData);
         FileOperationComponent.SaveTextToLoad(DataFrameComponent.Path_DeviceStorage(false), "account.json",
             strData);
     }
@@ -89,7 +89,7 @@ public class AccountLocalLoadSceneComponent : SceneComponent
 
         if (File.Exists(DataFrameComponent.Path_DeviceStorage(false)+"/account.json"))
         {
-            loginData = JsonUtil.FromJson<List<LoginData>>(FileOperationComponent.GetTextToLoad(
+            loginData = JsonMapper.ToObject<List<LoginData>>(FileOperationComponent.GetTextToLoad(
                 DataFrameComponent.Path_DeviceStorage(false),"account.json"));
         }
         else
