@@ -42,7 +42,7 @@ public class AccountLocalLoadSceneComponent : SceneComponent
     async UniTask CopyStreamingAssetsPathToPersistentDataPath(string sourcePath, string destinationPath,string fileName)
     {
         // 使用UnityWebRequest来加载可读文件的内容
-        UnityWebRequest request = UnityWebRequest.Get(sourcePath);
+        using UnityWebRequest request = UnityWebRequest.Get(sourcePath);
         try
         {
             // 发送异步请求

@@ -128,6 +128,8 @@ public class NormalRunSceneComponent : SceneComponent
         DeleteTask("Onhrq_fm_pj_4Click3");
         EntityFrameComponent.Instance.EntityReleaseProcess(nameof(Onhrq_fm_pj_1Click));
         EntityFrameComponent.Instance.EntityReleaseProcess(nameof(Onhrq_fm_pj_4Click));
+        hrq_fm_pj_1.DOKill(true);
+        hrq_fm_pj_4.DOKill(true);
         hrq_fm_pj_1.transform.localPosition = new Vector3(0.00001074219f, 0.2647896f, 0.6889511f);
         hrq_fm_pj_4.transform.localPosition = new Vector3(0.00001074219f, 0.2647896f, 0.6889511f);
     }

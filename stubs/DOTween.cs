@@ -1,5 +1,6 @@
 // Stand-in for DOTween: moves a transform over a duration of game time, one tween component a call.
 using System;
+using System.Linq;
 using UnityEngine;
 
 namespace DG.Tweening
@@ -24,13 +25,25 @@ namespace DG.Tweening
             Tween.Run(target, duration, t => target.localPosition.z = Lerp(from, endValue, t));
         }
 
+        /// <summary>Stops the target's running tweens; complete puts each at its end first.</summary>
+        public static int DOKill(this Component target, bool complete = false)
+        {
+            var running = target.gameObject.components.OfType<Tween>().Where(tween => tween.enabled).ToArray();
+            foreach (var tween in running)
+            {
+                if (complete) tween.apply(1);
+                tween.enabled = false;
+            }
+            return running.Length;
+        }
+
         static float Lerp(float from, float to, float t) => from * (1 - t) + to * t;
     }
 
     class Tween : MonoBehaviour
     {
         float duration, time;
-        Action<float> apply;
+        internal Action<float> apply;
 
         internal static void Run(Transform target, float duration, Action<float> apply)
         {

@@ -72,6 +72,13 @@ public class JobTests
         Assert.True(Active("TypeOfModelB") && Active("hrq_fam01") && Active("hrq_fam02"));
         Assert.False(Active("tx1_pq") || Active("tx5_1_shui") || Active("tx5_2_shui") || valve4.GetComponent<MeshOutline>().enabled);
         Assert.Equal(start, valve4.transform.localPosition);
+
+        ListenerFrameComponent.Instance.SendEvent("OnInit");
+        valve1.GetComponent<Interactable>().OnClick.Invoke();
+        EngineLoop.Step(1f);
+        ListenerFrameComponent.Instance.SendEvent("OnEnd");
+        EngineLoop.Step(2f);
+        Assert.Equal(start, valve1.transform.localPosition);
     }
 
     [Fact]
